@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,8 +20,8 @@ namespace AALauncher
         public Form1()
         {
             InitializeComponent();
-            // Relative path: the icon must be in the current working directory, or this throws.
-            Icon icon = new Icon("anaicon.ico");
+            // The icon sits in the launcher's own folder, whatever the working folder is.
+            Icon icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
             this.Icon = icon;
 
         }
@@ -131,6 +133,35 @@ namespace AALauncher
         private void Form1_Shown(object sender, EventArgs e)
         {
             webBrowser1.Refresh();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            StartGameProgram("AAServer.exe", "");
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            StartGameProgram("AA.exe", "");
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            NetworkIP networkIP = new NetworkIP();
+            if (networkIP.ShowDialog(this) == DialogResult.OK)
+            {
+                StartGameProgram("AA.exe", networkIP.iIPNumberText.Text);
+            }
+        }
+
+        /// <summary>
+        /// The game and its server sit beside the launcher and run from its folder.
+        /// </summary>
+        private void StartGameProgram(string fileName, string arguments)
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, fileName), arguments);
+            startInfo.WorkingDirectory = Application.StartupPath;
+            Process.Start(startInfo);
         }
 
     }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace AALauncher
@@ -19,7 +20,7 @@ namespace AALauncher
         public NetworkIP()
         {
             InitializeComponent();
-            Icon icon = new Icon("anaicon.ico");
+            Icon icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
             this.Icon = icon;
         }
 
@@ -84,11 +85,11 @@ namespace AALauncher
         }
 
         /// <summary>
-        /// Only length is checked: any non-empty text, even a space, enables Connect.
+        /// Connect stays disabled while no address is typed: empty text or spaces alone.
         /// </summary>
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            if (iIPNumberText.Text.Length == 0)
+            if (iIPNumberText.Text.Trim().Length == 0)
             {
                 iConnectButton.Enabled = false;
             }
