@@ -21,9 +21,7 @@ namespace AALauncher
         {
             InitializeComponent();
             // The icon sits in the launcher's own folder, whatever the working folder is.
-            Icon icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
-            this.Icon = icon;
-
+            this.Icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
         }
 
         protected override void Dispose(bool disposing)

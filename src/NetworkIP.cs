@@ -20,8 +20,7 @@ namespace AALauncher
         public NetworkIP()
         {
             InitializeComponent();
-            Icon icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
-            this.Icon = icon;
+            this.Icon = new Icon(Path.Combine(Application.StartupPath, "anaicon.ico"));
         }
 
         protected override void Dispose(bool disposing)
