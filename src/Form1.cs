@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Pipes;
 
 namespace AALauncher
 {
